@@ -1,0 +1,11 @@
+namespace Mcg.System
+{
+    using System.Resources;
+
+    /// <summary>
+    /// No members are declared in this part of the class.
+    /// </summary>
+    internal static class SR
+    {
+    }
+}

@@ -1,0 +1,49 @@
+using global::System;
+using global::System.Runtime;
+using global::System.Threading;
+using global::System.Runtime.InteropServices;
+using global::System.Runtime.CompilerServices;
+using global::System.Runtime.InteropServices.WindowsRuntime;
+
+using global::Internal.Runtime.Augments;
+
+using global::Windows.Foundation;
+
+namespace System
+{
+    public static unsafe class Nullable_A_byte_V___Impl
+    {
+        public static class Stubs
+        {
+            [McgGeneratedMarshallingCodeAttribute]
+            public static byte get_Value(__ComObject __this)
+            {
+                // Slot 6 must stay in step with pfnget_Value_, the seventh field of Vtbl below.
+                byte ret = global::__Interop.ForwardComStubs.Stub_13<IReference<byte>>(__this, 6);
+                return ret;
+            }
+        }
+
+        /// <summary>
+        /// Sequential layout keeps fields in declared order, so the seventh pointer is get_Value at
+        /// slot 6.
+        /// </summary>
+        [DependencyReductionConditionallyDependentAttribute(typeof(IReference<byte>))]
+        [McgRootsType(typeof(IReference<byte>))]
+        [StructLayout(LayoutKind.Sequential)]
+        internal struct Vtbl
+        {
+            private global::System.IntPtr pfnQueryInterface;
+            private global::System.IntPtr pfnAddRef;
+            private global::System.IntPtr pfnRelease;
+            private global::System.IntPtr pfnGetIids;
+            private global::System.IntPtr pfnGetRuntimeClassName;
+            private global::System.IntPtr pfnGetTrustLevel;
+            private global::System.IntPtr pfnget_Value_;
+
+            [InitDataBlobAttribute(typeof(at), "$$System_Nullable_A_byte_V___Impl_Vtbl__s_staticVtable")]
+            private static Nullable_A_byte_V___Impl.Vtbl s_staticVtable;
+            private static IntPtr s_cachedVtable;
+        }
+    }
+}
