@@ -100,6 +100,29 @@ namespace __Interop
             return _return_value__unmarshalled;
         }
         /// <summary>
+        /// Passes the value as a temporary IInspectable released afterwards; the found flag crosses
+        /// as one byte.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static unsafe Boolean Stub_6<TThis>(__ComObject __this, Object value, out UInt32 index, Int32 __targetIndex)
+        {
+            void* _value__localHandle = default(void* );
+            try
+            {
+                void* _value__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToIInspectable(value);
+                _value__localHandle = _value__returnToNativeHandle;
+                UInt32 _index__returnToNativeHandle = default(UInt32);
+                sbyte _return_value__returnToNativeHandle = default(sbyte);
+                Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, _value__returnToNativeHandle, &_index__returnToNativeHandle, &_return_value__returnToNativeHandle);
+                index = _index__returnToNativeHandle;
+                return _return_value__returnToNativeHandle != 0;
+            }
+            finally
+            {
+                System.Runtime.InteropServices.McgMarshal.ComSafeRelease(new System.IntPtr(_value__localHandle));
+            }
+        }
+        /// <summary>
         /// Passes a managed object as a temporary IInspectable that lives only for the length of
         /// the call.
         /// </summary>
@@ -462,6 +485,27 @@ namespace __Interop
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, value);
         }
         /// <summary>
+        /// Passes the handler as a native delegate released after the call, and returns the token
+        /// that removes it.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static unsafe System.Runtime.InteropServices.WindowsRuntime.EventRegistrationToken Stub_32<TThis, TArg0>(__ComObject __this, TArg0 handler, Int32 __targetIndex)
+        {
+            void* _handler__localHandle = default(void* );
+            try
+            {
+                void* _handler__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToComInterface((object)handler, typeof(TArg0).TypeHandle);
+                _handler__localHandle = _handler__returnToNativeHandle;
+                System.Runtime.InteropServices.WindowsRuntime.EventRegistrationToken _return_value__returnToNativeHandle = default(System.Runtime.InteropServices.WindowsRuntime.EventRegistrationToken);
+                Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, _handler__returnToNativeHandle, &_return_value__returnToNativeHandle);
+                return _return_value__returnToNativeHandle;
+            }
+            finally
+            {
+                System.Runtime.InteropServices.McgMarshal.ComSafeRelease(new System.IntPtr(_handler__localHandle));
+            }
+        }
+        /// <summary>
         /// Only the HResult of the exception crosses; null is sent as 0.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
@@ -473,6 +517,43 @@ namespace __Interop
             else
                 value_local_unsafe.Value = value.HResult;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, index, value_local_unsafe);
+        }
+        /// <summary>
+        /// The found flag crosses as one byte.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static unsafe Boolean Stub_47<TThis>(__ComObject __this, Byte value, out UInt32 index, Int32 __targetIndex)
+        {
+            UInt32 _index__returnToNativeHandle = default(UInt32);
+            sbyte _return_value__returnToNativeHandle = default(sbyte);
+            Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, value, &_index__returnToNativeHandle, &_return_value__returnToNativeHandle);
+            index = _index__returnToNativeHandle;
+            return _return_value__returnToNativeHandle != 0;
+        }
+        /// <summary>
+        /// Char is sent as its 16-bit code unit; the found flag crosses as one byte.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static unsafe Boolean Stub_48<TThis>(__ComObject __this, Char value, out UInt32 index, Int32 __targetIndex)
+        {
+            UInt32 _index__returnToNativeHandle = default(UInt32);
+            sbyte _return_value__returnToNativeHandle = default(sbyte);
+            Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, (ushort)value, &_index__returnToNativeHandle, &_return_value__returnToNativeHandle);
+            index = _index__returnToNativeHandle;
+            return _return_value__returnToNativeHandle != 0;
+        }
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static void Stub_49<TThis>(__ComObject __this, Byte value, Int32 __targetIndex)
+        {
+            Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, value);
+        }
+        /// <summary>
+        /// Char is sent as its 16-bit code unit.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
+        internal static void Stub_50<TThis>(__ComObject __this, Char value, Int32 __targetIndex)
+        {
+            Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, (ushort)value);
         }
     }
 }

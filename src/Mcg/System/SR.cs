@@ -1,6 +1,6 @@
 namespace Mcg.System
 {
-    using System.Resources;
+    using global::System.Resources;
 
     /// <summary>
     /// No members are declared in this part of the class.

@@ -40,6 +40,11 @@ namespace System.Collections
         {
             public DynamicRCWAdapter() {}
 
+            public global::System.Collections.IEnumerator GetEnumerator()
+            {
+                return new global::System.Runtime.InteropServices.WindowsRuntime.IBindableIterator_PrivateRCWAdapter(Stubs.First(ComObject));
+            }
+
         }
 
         public static class Stubs

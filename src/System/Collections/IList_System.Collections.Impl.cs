@@ -90,6 +90,51 @@ namespace System.Collections
                 }
             }
 
+            int global::System.Collections.IList.Add(object value)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.IList.Clear()
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.IList.Contains(object value)
+            {
+                throw new NotSupportedException();
+            }
+
+            int global::System.Collections.IList.IndexOf(object value)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.IList.Insert(int index, object value)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.IList.Remove(object value)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.IList.RemoveAt(int index)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.ICollection.CopyTo(Array array, int index)
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
         }
 
         public static class RCWAdapter
@@ -164,6 +209,13 @@ namespace System.Collections
             public static global::Windows.UI.Xaml.Interop.IBindableVectorView GetView(__ComObject __this)
             {
                 global::Windows.UI.Xaml.Interop.IBindableVectorView ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.IList, global::Windows.UI.Xaml.Interop.IBindableVectorView>(__this, 8) ;
+                return ret;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
+            public static bool IndexOf(__ComObject __this, object value, out global::System.UInt32 index)
+            {
+                bool ret = global::__Interop.ForwardComStubs.Stub_6<global::System.Collections.IList>(__this, value, out index, 9) ;
                 return ret;
             }
 

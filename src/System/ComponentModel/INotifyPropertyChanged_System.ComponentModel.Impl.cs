@@ -71,6 +71,14 @@ namespace System.ComponentModel
         public static partial class Stubs
         {
             [McgGeneratedMarshallingCodeAttribute]
+            public static EventRegistrationToken add_PropertyChanged(__ComObject __this, global::System.ComponentModel.PropertyChangedEventHandler handler)
+            {
+                // Slot 6 is pfnadd_PropertyChanged_.
+                EventRegistrationToken ret = global::__Interop.ForwardComStubs.Stub_32<global::System.ComponentModel.INotifyPropertyChanged, global::System.ComponentModel.PropertyChangedEventHandler>(__this, handler, 6) ;
+                return ret;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
             public static void remove_PropertyChanged(__ComObject __this, EventRegistrationToken token)
             {
                 // Slot 7 is pfnremove_PropertyChanged_.

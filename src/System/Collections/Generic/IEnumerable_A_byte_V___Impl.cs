@@ -20,6 +20,15 @@ namespace System.Collections.Generic
         {
             public DynamicRCWAdapter() {}
 
+            public global::System.Collections.IEnumerator GetEnumerator()
+            {
+                global::Windows.Foundation.Collections.IIterator<global::System.Byte> iterator = Stubs.First(ComObject);
+                for (bool hasCurrent = iterator.HasCurrent; hasCurrent; hasCurrent = iterator.MoveNext())
+                {
+                    yield return iterator.Current;
+                }
+            }
+
         }
 
         public static class Stubs

@@ -33,6 +33,13 @@ namespace System.Collections.Generic
             }
 
             [McgGeneratedMarshallingCodeAttribute]
+            public static bool IndexOf(__ComObject __this, global::System.Byte value, out global::System.UInt32 index)
+            {
+                bool ret = global::__Interop.ForwardComStubs.Stub_47<global::System.Collections.Generic.IList<global::System.Byte>>(__this, value, out index, 9) ;
+                return ret;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
             public static void SetAt(__ComObject __this, global::System.UInt32 index, global::System.Byte value)
             {
                 // SetAt at slot 10 and InsertAt at slot 11 share a byte-valued stub, so the slot
@@ -50,6 +57,12 @@ namespace System.Collections.Generic
             public static void RemoveAt(__ComObject __this, global::System.UInt32 index)
             {
                 global::__Interop.ForwardComStubs.Stub_8<global::System.Collections.Generic.IList<global::System.Byte>>(__this, index, 12) ;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
+            public static void Append(__ComObject __this, global::System.Byte value)
+            {
+                global::__Interop.ForwardComStubs.Stub_49<global::System.Collections.Generic.IList<global::System.Byte>>(__this, value, 13) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
@@ -93,6 +106,56 @@ namespace System.Collections.Generic
                 {
                     throw new NotSupportedException();
                 }
+            }
+
+            int global::System.Collections.Generic.IList<global::System.Byte>.IndexOf(global::System.Byte item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.Byte>.Insert(int index, global::System.Byte item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.Byte>.RemoveAt(int index)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Byte>.Add(global::System.Byte item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Byte>.Clear()
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.Byte>.Contains(global::System.Byte item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Byte>.CopyTo(global::System.Byte[] array, int arrayIndex)
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.Byte>.Remove(global::System.Byte item)
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.Generic.IEnumerator<global::System.Byte> global::System.Collections.Generic.IEnumerable<global::System.Byte>.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                throw new NotSupportedException();
             }
 
         }

@@ -32,6 +32,13 @@ namespace System.Collections.Generic
             }
 
             [McgGeneratedMarshallingCodeAttribute]
+            public static bool IndexOf(__ComObject __this, global::System.Char value, out global::System.UInt32 index)
+            {
+                bool ret = global::__Interop.ForwardComStubs.Stub_48<global::System.Collections.Generic.IList<global::System.Char>>(__this, value, out index, 9) ;
+                return ret;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
             public static void SetAt(__ComObject __this, global::System.UInt32 index, global::System.Char value)
             {
                 // SetAt (10) and InsertAt (11) share a char-valued stub, told apart only by slot.
@@ -48,6 +55,12 @@ namespace System.Collections.Generic
             public static void RemoveAt(__ComObject __this, global::System.UInt32 index)
             {
                 global::__Interop.ForwardComStubs.Stub_8<global::System.Collections.Generic.IList<global::System.Char>>(__this, index, 12) ;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
+            public static void Append(__ComObject __this, global::System.Char value)
+            {
+                global::__Interop.ForwardComStubs.Stub_50<global::System.Collections.Generic.IList<global::System.Char>>(__this, value, 13) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
@@ -91,6 +104,56 @@ namespace System.Collections.Generic
                 {
                     throw new NotSupportedException();
                 }
+            }
+
+            int global::System.Collections.Generic.IList<global::System.Char>.IndexOf(global::System.Char item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.Char>.Insert(int index, global::System.Char item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.Char>.RemoveAt(int index)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Char>.Add(global::System.Char item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Char>.Clear()
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.Char>.Contains(global::System.Char item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.Char>.CopyTo(global::System.Char[] array, int arrayIndex)
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.Char>.Remove(global::System.Char item)
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.Generic.IEnumerator<global::System.Char> global::System.Collections.Generic.IEnumerable<global::System.Char>.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                throw new NotSupportedException();
             }
 
         }

@@ -44,6 +44,56 @@ namespace System.Collections.Generic
                 }
             }
 
+            int global::System.Collections.Generic.IList<global::System.String>.IndexOf(global::System.String item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.String>.Insert(int index, global::System.String item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.IList<global::System.String>.RemoveAt(int index)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.String>.Add(global::System.String item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.String>.Clear()
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.String>.Contains(global::System.String item)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Collections.Generic.ICollection<global::System.String>.CopyTo(global::System.String[] array, int arrayIndex)
+            {
+                throw new NotSupportedException();
+            }
+
+            bool global::System.Collections.Generic.ICollection<global::System.String>.Remove(global::System.String item)
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.Generic.IEnumerator<global::System.String> global::System.Collections.Generic.IEnumerable<global::System.String>.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
         }
     }
 }

@@ -33,6 +33,16 @@ namespace System.Collections.Generic
                 }
             }
 
+            global::System.Collections.Generic.IEnumerator<global::System.String> global::System.Collections.Generic.IEnumerable<global::System.String>.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
+            global::System.Collections.IEnumerator global::System.Collections.IEnumerable.GetEnumerator()
+            {
+                throw new NotSupportedException();
+            }
+
         }
     }
 }

@@ -66,6 +66,14 @@ namespace System.Collections.Specialized
         public static partial class Stubs
         {
             [McgGeneratedMarshallingCodeAttribute]
+            public static EventRegistrationToken add_CollectionChanged(__ComObject __this, global::System.Collections.Specialized.NotifyCollectionChangedEventHandler handler)
+            {
+                // Slot 6 is pfnadd_CollectionChanged_.
+                EventRegistrationToken ret = global::__Interop.ForwardComStubs.Stub_32<global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Collections.Specialized.NotifyCollectionChangedEventHandler>(__this, handler, 6) ;
+                return ret;
+            }
+
+            [McgGeneratedMarshallingCodeAttribute]
             public static void remove_CollectionChanged(__ComObject __this, EventRegistrationToken token)
             {
                 // Slot 7 is pfnremove_CollectionChanged_.

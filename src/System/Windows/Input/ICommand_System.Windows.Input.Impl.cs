@@ -55,6 +55,16 @@ namespace System.Windows.Input
                 remove { throw new global::System.NotSupportedException() ; }
             }
 
+            bool global::System.Windows.Input.ICommand.CanExecute(object parameter)
+            {
+                throw new NotSupportedException();
+            }
+
+            void global::System.Windows.Input.ICommand.Execute(object parameter)
+            {
+                throw new NotSupportedException();
+            }
+
         }
 
         public static class RCWAdapter

@@ -16,6 +16,11 @@ namespace System.Runtime.InteropServices.WindowsRuntime
         /// </summary>
         IList list;
 
+        internal IBindableVectorView_PrivateCCWAdapter(IList list)
+        {
+            this.list = list;
+        }
+
         public UInt32 Size
         {
             [Internal.Reflection.MetadataTransformedAttribute(Internal.Reflection.MetadataTransformation.RemoveType)]  // "member of private type", transformed out
@@ -26,6 +31,11 @@ namespace System.Runtime.InteropServices.WindowsRuntime
                     (UInt32)(                               // The size of lists will be bounded by UInt32.MaxValue
                         ((ICollection)this.list).Count);
             }
+        }
+
+        public IEnumerator GetEnumerator()
+        {
+            return this.list.GetEnumerator();
         }
     }
 #pragma warning restore 802, 169, 649, 108, 109, 114, 1591
@@ -79,15 +89,57 @@ namespace System.Runtime.InteropServices.WindowsRuntime
         IEnumerator m_enumerator;
         bool m_hasCurrent;
         bool m_firstItem;
+
+        public IBindableIterator_PrivateCCWAdapter(IEnumerator enumerator)
+        {
+            m_enumerator = enumerator;
+            m_firstItem = true;
+        }
+
         public Object Current
         {
             [Internal.Reflection.MetadataTransformedAttribute(Internal.Reflection.MetadataTransformation.RemoveType)]
-            get;
+            get
+            {
+                if (m_firstItem)
+                {
+                    m_firstItem = false;
+                    MoveNext();
+                }
+                if (!m_hasCurrent)
+                {
+                    ArgumentOutOfRangeException e = new ArgumentOutOfRangeException();
+                    McgMarshal.SetExceptionErrorCode(e, __HResults.E_BOUNDS);
+                    throw e;
+                }
+                return m_enumerator.Current;
+            }
         }
         public bool HasCurrent
         {
             [Internal.Reflection.MetadataTransformedAttribute(Internal.Reflection.MetadataTransformation.RemoveType)]
-            get;
+            get
+            {
+                if (m_firstItem)
+                {
+                    m_firstItem = false;
+                    MoveNext();
+                }
+                return m_hasCurrent;
+            }
+        }
+
+        public bool MoveNext()
+        {
+            try
+            {
+                return m_hasCurrent = m_enumerator.MoveNext();
+            }
+            catch (global::System.InvalidOperationException e)
+            {
+                McgMarshal.SetExceptionErrorCode(e, __HResults.E_CHANGED_STATE);
+                throw;
+            }
         }
     }
 
@@ -102,10 +154,49 @@ namespace System.Runtime.InteropServices.WindowsRuntime
         private object m_current;
         private bool m_hadCurrent;
         private bool m_isInitialized;
+
+        internal IBindableIterator_PrivateRCWAdapter(global::Windows.UI.Xaml.Interop.IBindableIterator iterator)
+        {
+            m_iterator = iterator;
+        }
+
         public object Current
         {
             [Internal.Reflection.MetadataTransformedAttribute(Internal.Reflection.MetadataTransformation.RemoveType)]
-            get;
+            get
+            {
+                return m_current;
+            }
+        }
+
+        /// <summary>
+        /// A native iterator starts on its first item, so the first call only reads HasCurrent;
+        /// later calls move the iterator while it still had an item.
+        /// </summary>
+        public bool MoveNext()
+        {
+            if (!m_isInitialized)
+            {
+                m_hadCurrent = m_iterator.HasCurrent;
+                m_isInitialized = true;
+            }
+            else if (m_hadCurrent)
+            {
+                m_hadCurrent = m_iterator.MoveNext();
+            }
+            if (m_hadCurrent)
+            {
+                m_current = m_iterator.Current;
+            }
+            return m_hadCurrent;
+        }
+
+        /// <summary>
+        /// A native iterator cannot go back to its start.
+        /// </summary>
+        public void Reset()
+        {
+            throw new NotSupportedException();
         }
 
         [Internal.Reflection.MetadataTransformedAttribute(Internal.Reflection.MetadataTransformation.RemoveMethod)]

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.InteropServices.WindowsRuntime;
+using Windows.Foundation.Collections;
+
+// The library's short example: each job called the way the program joins it.
+class Program
+{
+    static void Main()
+    {
+        // A managed list handed to native code as a bindable vector.
+        var list = new List<string> { "red" };
+        var view = IBindableVector_CCWAdapter.GetView(list);
+        IBindableVector_CCWAdapter.Append(list, "green");
+        Console.WriteLine("vector size: " + IBindableVector_CCWAdapter.get_Size(list) + ", view size: " + view.Size);
+        IBindableVector_CCWAdapter.Clear(list);
+        Console.WriteLine("after Clear, view size: " + view.Size);
+
+        // A managed sequence handed to native code as an iterator.
+        IIterator<int> iterator = IIterable_CCWAdapter.First(new[] { 1, 2, 3, 4 });
+        Console.WriteLine("iterator current: " + iterator.Current + ", MoveNext: " + iterator.MoveNext() + ", current: " + iterator.Current);
+        var rest = new int[5];
+        uint count = ((IIteratorOfT_PrivateCCWAdapter<int>)iterator).GetMany(rest);
+        Console.WriteLine("GetMany: " + count + " items: " + string.Join(", ", rest.Take((int)count)));
+    }
+}
