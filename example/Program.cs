@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.InteropServices;
+using Windows.Foundation;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation.Collections;
 
@@ -23,5 +25,10 @@ class Program
         var rest = new int[5];
         uint count = ((IIteratorOfT_PrivateCCWAdapter<int>)iterator).GetMany(rest);
         Console.WriteLine("GetMany: " + count + " items: " + string.Join(", ", rest.Take((int)count)));
+
+        // Boxed values read through native references.
+        var flag = new __ComObject(McgMarshal.ObjectToComInterface(true, typeof(IReference<bool>).TypeHandle));
+        var number = new __ComObject(McgMarshal.ObjectToComInterface(42u, typeof(IReference<uint>).TypeHandle));
+        Console.WriteLine("boxed bool: " + Nullable_A_bool_V___Impl.Stubs.get_Value(flag) + ", boxed uint: " + Nullable_A_uint_V___Impl.Stubs.get_Value(number));
     }
 }
