@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
@@ -30,5 +31,13 @@ class Program
         var flag = new __ComObject(McgMarshal.ObjectToComInterface(true, typeof(IReference<bool>).TypeHandle));
         var number = new __ComObject(McgMarshal.ObjectToComInterface(42u, typeof(IReference<uint>).TypeHandle));
         Console.WriteLine("boxed bool: " + Nullable_A_bool_V___Impl.Stubs.get_Value(flag) + ", boxed uint: " + Nullable_A_uint_V___Impl.Stubs.get_Value(number));
+
+        // A native bindable vector and a native byte vector, worked from managed code.
+        var vector = new __ComObject(McgMarshal.ObjectToComInterface(new ArrayList { "one" }, typeof(IList).TypeHandle));
+        IList__Impl.Stubs.Append(vector, "two");
+        Console.WriteLine("native vector size: " + IList__Impl.Stubs.get_Size(vector) + ", item 1: " + IList__Impl.Stubs.GetAt(vector, 1) + ", contains \"two\": " + IList__Impl.RCWAdapter.Contains(vector, "two"));
+        var byteVector = new __ComObject(McgMarshal.ObjectToComInterface(new List<byte> { 7 }, typeof(IList<byte>).TypeHandle));
+        IList_A_byte_V___Impl.Stubs.Append(byteVector, 8);
+        Console.WriteLine("native byte vector size: " + IList_A_byte_V___Impl.Stubs.get_Size(byteVector) + ", item 1: " + IList_A_byte_V___Impl.Stubs.GetView(byteVector)[1] + ", contains 8: " + IList_A_byte_V___Impl.ICollectionRCWAdapter.Contains(byteVector, 8));
     }
 }

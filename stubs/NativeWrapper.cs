@@ -66,7 +66,7 @@ namespace System.Runtime.InteropServices
 
         /// <summary>
         /// Runs a slot's work and turns an exception into its HResult, since none may leave an
-        /// unmanaged entry point.
+        /// unmanaged entry point; an index out of range gives E_BOUNDS.
         /// </summary>
         internal static int Try(Action action)
         {
@@ -74,6 +74,10 @@ namespace System.Runtime.InteropServices
             {
                 action();
                 return 0;
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                return __HResults.E_BOUNDS;
             }
             catch (Exception e)
             {

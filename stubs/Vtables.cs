@@ -1,8 +1,12 @@
 // Stand-in for the native platform: the vtable slots, from slot 3 on, of the interfaces that the
 // native side answers, keyed by interface type or generic definition. The slots act on the
 // wrapper's managed target; none lets an exception out.
+using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
+using Windows.UI.Xaml.Interop;
 
 namespace System.Runtime.InteropServices
 {
@@ -11,6 +15,37 @@ namespace System.Runtime.InteropServices
         internal static readonly Dictionary<Type, IntPtr[]> Slots = new Dictionary<Type, IntPtr[]>
         {
             { typeof(IReference<>), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void*, int>)&GetValue } },
+            { typeof(IList), new IntPtr[] { 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, void**, int>)&GetAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint*, int>)&GetSize,
+                (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&GetView,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, uint*, byte*, int>)&IndexOf,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, void*, int>)&SetAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, void*, int>)&InsertAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, int>)&RemoveAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, int>)&Append,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&RemoveAtEnd,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&Clear } },
+            { typeof(IList<byte>), new IntPtr[] { 0, 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint*, int>)&ByteVectorSize,
+                (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&ByteVectorView,
+                (IntPtr)(delegate* unmanaged<IntPtr, byte, uint*, byte*, int>)&ByteVectorIndexOf,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, byte, int>)&ByteVectorSetAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, byte, int>)&ByteVectorInsertAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, int>)&ByteVectorRemoveAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, byte, int>)&ByteVectorAppend,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&ByteVectorRemoveAtEnd,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&ByteVectorClear } },
+            { typeof(IList<char>), new IntPtr[] { 0, 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint*, int>)&CharVectorSize,
+                (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&CharVectorView,
+                (IntPtr)(delegate* unmanaged<IntPtr, ushort, uint*, byte*, int>)&CharVectorIndexOf,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, ushort, int>)&CharVectorSetAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, ushort, int>)&CharVectorInsertAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, uint, int>)&CharVectorRemoveAt,
+                (IntPtr)(delegate* unmanaged<IntPtr, ushort, int>)&CharVectorAppend,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&CharVectorRemoveAtEnd,
+                (IntPtr)(delegate* unmanaged<IntPtr, int>)&CharVectorClear } },
         };
 
         /// <summary>
@@ -43,6 +78,80 @@ namespace System.Runtime.InteropServices
                 }
             });
         }
+
+        // The bindable vector over an IList: elements cross as IInspectable; an index out of range
+        // makes the list throw before anything is written, and Try turns that into E_BOUNDS.
+        private static IList ListOf(IntPtr self) => (IList)NativeWrapper.TargetOf(self);
+
+        [UnmanagedCallersOnly]
+        private static int GetAt(IntPtr self, uint index, void** item) => NativeWrapper.Try(() => *item = (void*)McgMarshal.ObjectToIInspectable(ListOf(self)[(int)index]));
+
+        [UnmanagedCallersOnly]
+        private static int GetSize(IntPtr self, uint* size) => NativeWrapper.Try(() => *size = IBindableVector_CCWAdapter.get_Size(ListOf(self)));
+
+        [UnmanagedCallersOnly]
+        private static int GetView(IntPtr self, void** view) => NativeWrapper.Try(() => *view = (void*)McgMarshal.ObjectToComInterface(IBindableVector_CCWAdapter.GetView(ListOf(self)), typeof(IBindableVectorView).TypeHandle));
+
+        [UnmanagedCallersOnly]
+        private static int IndexOf(IntPtr self, void* value, uint* index, byte* found) => NativeWrapper.Try(() => Found(ListOf(self).IndexOf(McgMarshal.IInspectableToObject((IntPtr)value)), index, found));
+
+        [UnmanagedCallersOnly]
+        private static int SetAt(IntPtr self, uint index, void* value) => NativeWrapper.Try(() => ListOf(self)[(int)index] = McgMarshal.IInspectableToObject((IntPtr)value));
+
+        [UnmanagedCallersOnly]
+        private static int InsertAt(IntPtr self, uint index, void* value) => NativeWrapper.Try(() => ListOf(self).Insert((int)index, McgMarshal.IInspectableToObject((IntPtr)value)));
+
+        [UnmanagedCallersOnly]
+        private static int RemoveAt(IntPtr self, uint index) => NativeWrapper.Try(() => ListOf(self).RemoveAt((int)index));
+
+        [UnmanagedCallersOnly]
+        private static int Append(IntPtr self, void* value) => NativeWrapper.Try(() => IBindableVector_CCWAdapter.Append(ListOf(self), McgMarshal.IInspectableToObject((IntPtr)value)));
+
+        [UnmanagedCallersOnly]
+        private static int RemoveAtEnd(IntPtr self) => NativeWrapper.Try(() => ListOf(self).RemoveAt(ListOf(self).Count - 1));
+
+        [UnmanagedCallersOnly]
+        private static int Clear(IntPtr self) => NativeWrapper.Try(() => IBindableVector_CCWAdapter.Clear(ListOf(self)));
+
+        private static void Found(int position, uint* index, byte* found)
+        {
+            *index = position < 0 ? 0 : (uint)position;
+            *found = position < 0 ? (byte)0 : (byte)1;
+        }
+
+        // The byte and char vectors over an IList<T>: an entry point per element type hands on to a
+        // generic helper; a char crosses as its 16-bit unit, and the view is a read-only wrapper
+        // that follows the list.
+        private static IList<T> VectorOf<T>(IntPtr self) => (IList<T>)NativeWrapper.TargetOf(self);
+        private static int VectorSize<T>(IntPtr self, uint* size) => NativeWrapper.Try(() => *size = (uint)VectorOf<T>(self).Count);
+        private static int VectorView<T>(IntPtr self, void** view) => NativeWrapper.Try(() => *view = (void*)McgMarshal.ObjectToComInterface(new ReadOnlyCollection<T>(VectorOf<T>(self)), typeof(IReadOnlyList<T>).TypeHandle));
+        private static int VectorIndexOf<T>(IntPtr self, T value, uint* index, byte* found) => NativeWrapper.Try(() => Found(VectorOf<T>(self).IndexOf(value), index, found));
+        private static int VectorSetAt<T>(IntPtr self, uint index, T value) => NativeWrapper.Try(() => VectorOf<T>(self)[(int)index] = value);
+        private static int VectorInsertAt<T>(IntPtr self, uint index, T value) => NativeWrapper.Try(() => VectorOf<T>(self).Insert((int)index, value));
+        private static int VectorRemoveAt<T>(IntPtr self, uint index) => NativeWrapper.Try(() => VectorOf<T>(self).RemoveAt((int)index));
+        private static int VectorAppend<T>(IntPtr self, T value) => NativeWrapper.Try(() => VectorOf<T>(self).Add(value));
+        private static int VectorRemoveAtEnd<T>(IntPtr self) => NativeWrapper.Try(() => VectorOf<T>(self).RemoveAt(VectorOf<T>(self).Count - 1));
+        private static int VectorClear<T>(IntPtr self) => NativeWrapper.Try(() => VectorOf<T>(self).Clear());
+
+        [UnmanagedCallersOnly] private static int ByteVectorSize(IntPtr self, uint* size) => VectorSize<byte>(self, size);
+        [UnmanagedCallersOnly] private static int ByteVectorView(IntPtr self, void** view) => VectorView<byte>(self, view);
+        [UnmanagedCallersOnly] private static int ByteVectorIndexOf(IntPtr self, byte value, uint* index, byte* found) => VectorIndexOf(self, value, index, found);
+        [UnmanagedCallersOnly] private static int ByteVectorSetAt(IntPtr self, uint index, byte value) => VectorSetAt(self, index, value);
+        [UnmanagedCallersOnly] private static int ByteVectorInsertAt(IntPtr self, uint index, byte value) => VectorInsertAt(self, index, value);
+        [UnmanagedCallersOnly] private static int ByteVectorRemoveAt(IntPtr self, uint index) => VectorRemoveAt<byte>(self, index);
+        [UnmanagedCallersOnly] private static int ByteVectorAppend(IntPtr self, byte value) => VectorAppend(self, value);
+        [UnmanagedCallersOnly] private static int ByteVectorRemoveAtEnd(IntPtr self) => VectorRemoveAtEnd<byte>(self);
+        [UnmanagedCallersOnly] private static int ByteVectorClear(IntPtr self) => VectorClear<byte>(self);
+
+        [UnmanagedCallersOnly] private static int CharVectorSize(IntPtr self, uint* size) => VectorSize<char>(self, size);
+        [UnmanagedCallersOnly] private static int CharVectorView(IntPtr self, void** view) => VectorView<char>(self, view);
+        [UnmanagedCallersOnly] private static int CharVectorIndexOf(IntPtr self, ushort value, uint* index, byte* found) => VectorIndexOf(self, (char)value, index, found);
+        [UnmanagedCallersOnly] private static int CharVectorSetAt(IntPtr self, uint index, ushort value) => VectorSetAt(self, index, (char)value);
+        [UnmanagedCallersOnly] private static int CharVectorInsertAt(IntPtr self, uint index, ushort value) => VectorInsertAt(self, index, (char)value);
+        [UnmanagedCallersOnly] private static int CharVectorRemoveAt(IntPtr self, uint index) => VectorRemoveAt<char>(self, index);
+        [UnmanagedCallersOnly] private static int CharVectorAppend(IntPtr self, ushort value) => VectorAppend(self, (char)value);
+        [UnmanagedCallersOnly] private static int CharVectorRemoveAtEnd(IntPtr self) => VectorRemoveAtEnd<char>(self);
+        [UnmanagedCallersOnly] private static int CharVectorClear(IntPtr self) => VectorClear<char>(self);
 
         /// <summary>
         /// A new HSTRING that the receiver owns and frees.
