@@ -39,5 +39,9 @@ class Program
         var byteVector = new __ComObject(McgMarshal.ObjectToComInterface(new List<byte> { 7 }, typeof(IList<byte>).TypeHandle));
         IList_A_byte_V___Impl.Stubs.Append(byteVector, 8);
         Console.WriteLine("native byte vector size: " + IList_A_byte_V___Impl.Stubs.get_Size(byteVector) + ", item 1: " + IList_A_byte_V___Impl.Stubs.GetView(byteVector)[1] + ", contains 8: " + IList_A_byte_V___Impl.ICollectionRCWAdapter.Contains(byteVector, 8));
+
+        // A native iterable enumerated from managed code.
+        var iterable = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = new __ComObject(McgMarshal.ObjectToComInterface(new ArrayList { "alpha", "beta", "gamma" }, typeof(IEnumerable).TypeHandle)) };
+        Console.WriteLine("native iterable items: " + string.Join(", ", iterable.Cast<object>()));
     }
 }

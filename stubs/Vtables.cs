@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Windows.Foundation;
+using Windows.Foundation.Collections;
 using Windows.UI.Xaml.Interop;
 
 namespace System.Runtime.InteropServices
@@ -46,6 +47,9 @@ namespace System.Runtime.InteropServices
                 (IntPtr)(delegate* unmanaged<IntPtr, ushort, int>)&CharVectorAppend,
                 (IntPtr)(delegate* unmanaged<IntPtr, int>)&CharVectorRemoveAtEnd,
                 (IntPtr)(delegate* unmanaged<IntPtr, int>)&CharVectorClear } },
+            { typeof(IEnumerable), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&First } },
+            { typeof(IEnumerable<byte>), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&ByteIterableFirst } },
+            { typeof(IEnumerable<char>), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&CharIterableFirst } },
         };
 
         /// <summary>
@@ -152,6 +156,15 @@ namespace System.Runtime.InteropServices
         [UnmanagedCallersOnly] private static int CharVectorAppend(IntPtr self, ushort value) => VectorAppend(self, (char)value);
         [UnmanagedCallersOnly] private static int CharVectorRemoveAtEnd(IntPtr self) => VectorRemoveAtEnd<char>(self);
         [UnmanagedCallersOnly] private static int CharVectorClear(IntPtr self) => VectorClear<char>(self);
+
+        // The iterables: First hands out a native iterator over a new enumerator of the target.
+        [UnmanagedCallersOnly]
+        private static int First(IntPtr self, void** iterator) => NativeWrapper.Try(() => *iterator = (void*)McgMarshal.ObjectToComInterface(new IBindableIterator_PrivateCCWAdapter(((IEnumerable)NativeWrapper.TargetOf(self)).GetEnumerator()), typeof(IBindableIterator).TypeHandle));
+
+        private static int IterableFirst<T>(IntPtr self, void** iterator) => NativeWrapper.Try(() => *iterator = (void*)McgMarshal.ObjectToComInterface(IIterable_CCWAdapter.First((IEnumerable<T>)NativeWrapper.TargetOf(self)), typeof(IIterator<T>).TypeHandle));
+
+        [UnmanagedCallersOnly] private static int ByteIterableFirst(IntPtr self, void** iterator) => IterableFirst<byte>(self, iterator);
+        [UnmanagedCallersOnly] private static int CharIterableFirst(IntPtr self, void** iterator) => IterableFirst<char>(self, iterator);
 
         /// <summary>
         /// A new HSTRING that the receiver owns and frees.
