@@ -1,10 +1,13 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Windows.Foundation;
 using System.Runtime.InteropServices.WindowsRuntime;
+using System.Windows.Input;
+using Windows.Foundation;
 using Windows.Foundation.Collections;
 
 // The library's short example: each job called the way the program joins it.
@@ -43,5 +46,22 @@ class Program
         // A native iterable enumerated from managed code.
         var iterable = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = new __ComObject(McgMarshal.ObjectToComInterface(new ArrayList { "alpha", "beta", "gamma" }, typeof(IEnumerable).TypeHandle)) };
         Console.WriteLine("native iterable items: " + string.Join(", ", iterable.Cast<object>()));
+
+        // A native collection's change event, listened to and stopped; a native command run.
+        var collection = new ObservableCollection<string>();
+        var observed = new __ComObject(McgMarshal.ObjectToComInterface(collection, typeof(INotifyCollectionChanged).TypeHandle));
+        EventRegistrationToken token = INotifyCollectionChanged__Impl.RCWAdapter.add_CollectionChanged(observed, (sender, e) => Console.WriteLine("collection handler saw: " + e.Action + " " + e.NewItems[0]));
+        collection.Add("first");
+        INotifyCollectionChanged__Impl.RCWAdapter.remove_CollectionChanged(observed, token);
+        collection.Add("second (not seen: the handler was removed)");
+        var command = new PrintCommand();
+        ICommand__Impl.Stubs.Execute(new __ComObject(McgMarshal.ObjectToComInterface(command, typeof(ICommand).TypeHandle)), "hello");
+    }
+
+    class PrintCommand : ICommand
+    {
+        public event EventHandler CanExecuteChanged { add { } remove { } }
+        public bool CanExecute(object parameter) => true;
+        public void Execute(object parameter) => Console.WriteLine("command saw: " + parameter);
     }
 }

@@ -2,9 +2,15 @@
 // native side answers, keyed by interface type or generic definition. The slots act on the
 // wrapper's managed target; none lets an exception out.
 using System.Collections;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using System.ComponentModel;
+using System.Reflection;
 using System.Runtime.InteropServices.WindowsRuntime;
+using System.Threading;
+using System.Windows.Input;
 using Windows.Foundation;
 using Windows.Foundation.Collections;
 using Windows.UI.Xaml.Interop;
@@ -50,6 +56,19 @@ namespace System.Runtime.InteropServices
             { typeof(IEnumerable), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&First } },
             { typeof(IEnumerable<byte>), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&ByteIterableFirst } },
             { typeof(IEnumerable<char>), new IntPtr[] { 0, 0, 0, (IntPtr)(delegate* unmanaged<IntPtr, void**, int>)&CharIterableFirst } },
+            { typeof(INotifyCollectionChanged), new IntPtr[] { 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, EventRegistrationToken*, int>)&AddHandler,
+                (IntPtr)(delegate* unmanaged<IntPtr, EventRegistrationToken, int>)&RemoveHandler } },
+            { typeof(INotifyPropertyChanged), new IntPtr[] { 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, EventRegistrationToken*, int>)&AddHandler,
+                (IntPtr)(delegate* unmanaged<IntPtr, EventRegistrationToken, int>)&RemoveHandler } },
+            { typeof(ICommand), new IntPtr[] { 0, 0, 0,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, EventRegistrationToken*, int>)&AddHandler,
+                (IntPtr)(delegate* unmanaged<IntPtr, EventRegistrationToken, int>)&RemoveHandler,
+                0,
+                (IntPtr)(delegate* unmanaged<IntPtr, void*, int>)&Execute } },
+            { typeof(EventHandler<object>), new IntPtr[] { (IntPtr)(delegate* unmanaged<IntPtr, void*, void*, int>)&InvokeEventHandler } },
+            { typeof(AsyncActionCompletedHandler), new IntPtr[] { (IntPtr)(delegate* unmanaged<IntPtr, void*, int, int>)&InvokeAsyncActionCompletedHandler } },
         };
 
         /// <summary>
@@ -165,6 +184,41 @@ namespace System.Runtime.InteropServices
 
         [UnmanagedCallersOnly] private static int ByteIterableFirst(IntPtr self, void** iterator) => IterableFirst<byte>(self, iterator);
         [UnmanagedCallersOnly] private static int CharIterableFirst(IntPtr self, void** iterator) => IterableFirst<char>(self, iterator);
+
+        // The event interfaces, each with one event: add subscribes the managed delegate behind the
+        // native handler and writes a new token; remove unsubscribes the handler of that token.
+        private static readonly ConcurrentDictionary<long, Delegate> s_handlers = new ConcurrentDictionary<long, Delegate>();
+        private static long s_lastToken;
+
+        private static EventInfo EventOf(IntPtr self) => NativeWrapper.InterfaceOf(self).GetEvents()[0];
+
+        [UnmanagedCallersOnly]
+        private static int AddHandler(IntPtr self, void* handler, EventRegistrationToken* token) => NativeWrapper.Try(() =>
+        {
+            Delegate managed = (Delegate)McgMarshal.ComInterfaceToObject((IntPtr)handler, typeof(Delegate).TypeHandle);
+            EventOf(self).AddEventHandler(NativeWrapper.TargetOf(self), managed);
+            token->Value = Interlocked.Increment(ref s_lastToken);
+            s_handlers[token->Value] = managed;
+        });
+
+        [UnmanagedCallersOnly]
+        private static int RemoveHandler(IntPtr self, EventRegistrationToken token) => NativeWrapper.Try(() =>
+        {
+            Delegate managed;
+            if (s_handlers.TryRemove(token.Value, out managed))
+                EventOf(self).RemoveEventHandler(NativeWrapper.TargetOf(self), managed);
+        });
+
+        [UnmanagedCallersOnly]
+        private static int Execute(IntPtr self, void* parameter) => NativeWrapper.Try(() => ((ICommand)NativeWrapper.TargetOf(self)).Execute(McgMarshal.IInspectableToObject((IntPtr)parameter)));
+
+        // The delegates: Invoke at slot 3 calls the managed delegate with its arguments turned back
+        // into managed objects.
+        [UnmanagedCallersOnly]
+        private static int InvokeEventHandler(IntPtr self, void* sender, void* args) => NativeWrapper.Try(() => ((EventHandler<object>)NativeWrapper.TargetOf(self))(McgMarshal.IInspectableToObject((IntPtr)sender), McgMarshal.IInspectableToObject((IntPtr)args)));
+
+        [UnmanagedCallersOnly]
+        private static int InvokeAsyncActionCompletedHandler(IntPtr self, void* asyncInfo, int asyncStatus) => NativeWrapper.Try(() => ((AsyncActionCompletedHandler)NativeWrapper.TargetOf(self))((IAsyncAction)McgMarshal.ComInterfaceToObject((IntPtr)asyncInfo, typeof(IAsyncAction).TypeHandle), (AsyncStatus)asyncStatus));
 
         /// <summary>
         /// A new HSTRING that the receiver owns and frees.

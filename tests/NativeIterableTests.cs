@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.WindowsRuntime;
 using Xunit;
 
@@ -13,18 +12,13 @@ namespace Interop.Tests
     /// </summary>
     public class NativeIterableTests
     {
-        static __ComObject Native<I>(object target)
-        {
-            return new __ComObject(McgMarshal.ObjectToComInterface(target, typeof(I).TypeHandle));
-        }
-
         [Fact]
         public void DynamicAdaptersEnumerateInOrder()
         {
             // A native bindable vector answers IEnumerable as well.
-            var bindable = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native<IList>(new ArrayList { "a", 2, null }) };
-            var bytes = new IEnumerable_A_byte_V___Impl.DynamicRCWAdapter { ComObject = Native<IEnumerable<byte>>(new byte[] { 3, 1, 2 }) };
-            var chars = new IEnumerable_A_char_V___Impl.DynamicRCWAdapter { ComObject = Native<IEnumerable<char>>("héllo") };
+            var bindable = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native.Of<IList>(new ArrayList { "a", 2, null }) };
+            var bytes = new IEnumerable_A_byte_V___Impl.DynamicRCWAdapter { ComObject = Native.Of<IEnumerable<byte>>(new byte[] { 3, 1, 2 }) };
+            var chars = new IEnumerable_A_char_V___Impl.DynamicRCWAdapter { ComObject = Native.Of<IEnumerable<char>>("héllo") };
             Assert.Equal(new object[] { "a", 2, null }, bindable.Cast<object>());
             Assert.Equal(new byte[] { 3, 1, 2 }, bytes.Cast<byte>());
             Assert.Equal("héllo", new string(chars.Cast<char>().ToArray()));
@@ -33,14 +27,14 @@ namespace Interop.Tests
         [Fact]
         public void EmptySequenceGivesNoItem()
         {
-            Assert.Empty(new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native<IEnumerable>(new ArrayList()) });
-            Assert.Empty(new IEnumerable_A_byte_V___Impl.DynamicRCWAdapter { ComObject = Native<IEnumerable<byte>>(new byte[0]) });
+            Assert.Empty(new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native.Of<IEnumerable>(new ArrayList()) });
+            Assert.Empty(new IEnumerable_A_byte_V___Impl.DynamicRCWAdapter { ComObject = Native.Of<IEnumerable<byte>>(new byte[0]) });
         }
 
         [Fact]
         public void RcwIteratorReadsTheFirstItemAndStopsAtTheEnd()
         {
-            IEnumerator items = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native<IEnumerable>(new[] { "a", "b" }) }.GetEnumerator();
+            IEnumerator items = new IEnumerable__Impl.DynamicRCWAdapter { ComObject = Native.Of<IEnumerable>(new[] { "a", "b" }) }.GetEnumerator();
             Assert.True(items.MoveNext());
             Assert.Equal("a", items.Current);
             Assert.True(items.MoveNext());

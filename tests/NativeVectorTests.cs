@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using Xunit;
 using Bytes = System.Collections.Generic.IList_A_byte_V___Impl;
 using Chars = System.Collections.Generic.IList_A_char_V___Impl;
@@ -13,16 +12,11 @@ namespace Interop.Tests
     /// </summary>
     public class NativeVectorTests
     {
-        static __ComObject Native<I>(object target)
-        {
-            return new __ComObject(McgMarshal.ObjectToComInterface(target, typeof(I).TypeHandle));
-        }
-
         [Fact]
         public void BindableVectorWorksThroughStubsAndAdapters()
         {
             var list = new ArrayList { "a", "b" };
-            __ComObject vector = Native<IList>(list);
+            __ComObject vector = Native.Of<IList>(list);
             IList__Impl.Stubs.Append(vector, 3);
             Assert.Equal(3u, IList__Impl.Stubs.get_Size(vector));
             Assert.Equal("b", IList__Impl.Stubs.GetAt(vector, 1));
@@ -45,7 +39,7 @@ namespace Interop.Tests
         public void ByteAndCharVectorsWorkThroughStubsAndAdapters()
         {
             var bytes = new List<byte> { 1, 2 };
-            __ComObject byteVector = Native<IList<byte>>(bytes);
+            __ComObject byteVector = Native.Of<IList<byte>>(bytes);
             Bytes.ICollectionRCWAdapter.Add(byteVector, 3);
             Bytes.Stubs.Append(byteVector, 4);
             Bytes.Stubs.SetAt(byteVector, 0, 9);
@@ -64,7 +58,7 @@ namespace Interop.Tests
             Assert.Empty(bytes);
 
             var chars = new List<char> { 'a', 'b' };
-            __ComObject charVector = Native<IList<char>>(chars);
+            __ComObject charVector = Native.Of<IList<char>>(chars);
             Chars.ICollectionRCWAdapter.Add(charVector, 'ĉ');
             Chars.Stubs.Append(charVector, 'd');
             Chars.Stubs.SetAt(charVector, 0, 'A');
@@ -85,20 +79,20 @@ namespace Interop.Tests
         [Fact]
         public void ContainsTellsPresenceAndAbsence()
         {
-            __ComObject vector = Native<IList>(new ArrayList { "a", 2 });
+            __ComObject vector = Native.Of<IList>(new ArrayList { "a", 2 });
             Assert.True(IList__Impl.RCWAdapter.Contains(vector, 2));
             Assert.False(IList__Impl.RCWAdapter.Contains(vector, "b"));
             Assert.True(IList__Impl.Stubs.IndexOf(vector, 2, out uint index));
             Assert.Equal(1u, index);
-            Assert.False(Bytes.ICollectionRCWAdapter.Contains(Native<IList<byte>>(new List<byte> { 1 }), 2));
-            Assert.False(Chars.ICollectionRCWAdapter.Contains(Native<IList<char>>(new List<char> { 'a' }), 'b'));
+            Assert.False(Bytes.ICollectionRCWAdapter.Contains(Native.Of<IList<byte>>(new List<byte> { 1 }), 2));
+            Assert.False(Chars.ICollectionRCWAdapter.Contains(Native.Of<IList<char>>(new List<char> { 'a' }), 'b'));
         }
 
         [Fact]
         public void IndexOutOfRangeLeavesTheListAsItWas()
         {
             var list = new ArrayList { "a" };
-            __ComObject vector = Native<IList>(list);
+            __ComObject vector = Native.Of<IList>(list);
             Assert.Null(IList__Impl.Stubs.GetAt(vector, 1));
             IList__Impl.Stubs.SetAt(vector, 1, "b");
             IList__Impl.Stubs.InsertAt(vector, 2, "b");
@@ -109,7 +103,7 @@ namespace Interop.Tests
             Assert.Empty(list);
 
             var bytes = new List<byte> { 1 };
-            __ComObject byteVector = Native<IList<byte>>(bytes);
+            __ComObject byteVector = Native.Of<IList<byte>>(bytes);
             Bytes.Stubs.SetAt(byteVector, 1, 2);
             Bytes.Stubs.InsertAt(byteVector, 2, 2);
             Bytes.Stubs.RemoveAt(byteVector, 1);
@@ -119,12 +113,12 @@ namespace Interop.Tests
         [Fact]
         public void ViewFollowsALaterAppend()
         {
-            __ComObject vector = Native<IList>(new ArrayList { "a" });
+            __ComObject vector = Native.Of<IList>(new ArrayList { "a" });
             var view = IList__Impl.Stubs.GetView(vector);
             IList__Impl.Stubs.Append(vector, "b");
             Assert.Equal(2u, view.Size);
 
-            __ComObject byteVector = Native<IList<byte>>(new List<byte>());
+            __ComObject byteVector = Native.Of<IList<byte>>(new List<byte>());
             IReadOnlyList<byte> bytes = Bytes.Stubs.GetView(byteVector);
             Bytes.Stubs.Append(byteVector, 5);
             Assert.Equal(new byte[] { 5 }, bytes);
