@@ -51,6 +51,10 @@ namespace Interop.Tests
             Assert.True(bindable.MoveNext());
             Assert.Equal("y", bindable.Current);
             Assert.False(bindable.MoveNext());
+
+            // A MoveNext before any read leaves the first item behind.
+            Assert.False(IIterable_CCWAdapter.First(new[] { 5 }).MoveNext());
+            Assert.False(new IBindableIterator_PrivateCCWAdapter(new ArrayList { "z" }.GetEnumerator()).MoveNext());
         }
 
         [Fact]

@@ -376,7 +376,8 @@ namespace __Interop
             }
         }
         /// <summary>
-        /// The native type is a name plus a kind, resolved back into a managed Type.
+        /// The native type is a name plus a kind, resolved back into a managed Type; the name's
+        /// HSTRING is owned by this stub and freed once read.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Type Stub_31<TThis>(__ComObject __this, Int32 __targetIndex)
@@ -385,6 +386,7 @@ namespace __Interop
             Type__Impl.UnsafeType _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
             _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.TypeNameToType(_return_value__returnToNativeHandle.Name, (int)_return_value__returnToNativeHandle.Kind);
+            System.Runtime.InteropServices.McgMarshal.FreeHString(_return_value__returnToNativeHandle.Name.handle);
             return _return_value__unmarshalled;
         }
         /// <summary>

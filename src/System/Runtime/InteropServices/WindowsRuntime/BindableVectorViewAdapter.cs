@@ -131,6 +131,11 @@ namespace System.Runtime.InteropServices.WindowsRuntime
 
         public bool MoveNext()
         {
+            if (m_firstItem)
+            {
+                m_firstItem = false;
+                MoveNext();
+            }
             try
             {
                 return m_hasCurrent = m_enumerator.MoveNext();
@@ -267,10 +272,15 @@ namespace System.Runtime.InteropServices.WindowsRuntime
 
         /// <summary>
         /// Stores the result in m_hasCurrent so that HasCurrent and Current agree with the last
-        /// move.
+        /// move; a first call before any read makes the deferred first move, then moves on.
         /// </summary>
         public bool MoveNext()
         {
+            if (m_firstItem)
+            {
+                m_firstItem = false;
+                MoveNext();
+            }
             try
             {
                 return m_hasCurrent = m_enumerator.MoveNext();
