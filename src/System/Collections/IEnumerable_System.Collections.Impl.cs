@@ -35,7 +35,7 @@ namespace System.Collections
         }
 
         [DependencyReductionConditionallyDependentAttribute(typeof(global::System.Collections.IEnumerable))]
-        [global::Internal.Reflection.MetadataTransformedAttribute((global::Internal.Reflection.MetadataTransformation)1)]
+        [global::Internal.Reflection.MetadataTransformedAttribute(global::Internal.Reflection.MetadataTransformation.RemoveType)]
         public sealed partial class DynamicRCWAdapter : global::System.Runtime.InteropServices.ComInterfaceDynamicAdapter, global::System.Collections.IEnumerable
         {
             public DynamicRCWAdapter() {}

@@ -43,7 +43,7 @@ namespace System.ComponentModel
         [DependencyReductionConditionallyDependentAttribute(typeof(global::System.ComponentModel.INotifyPropertyChanged))]
         internal unsafe abstract class Dispatcher : __ComObject, global::System.ComponentModel.INotifyPropertyChanged
         {
-            [method:global::Internal.Reflection.MetadataTransformedAttribute((global::Internal.Reflection.MetadataTransformation)1)]
+            [method:global::Internal.Reflection.MetadataTransformedAttribute(global::Internal.Reflection.MetadataTransformation.RemoveType)]
             public event global::System.ComponentModel.PropertyChangedEventHandler PropertyChanged ;
 
         }

@@ -15,7 +15,7 @@ namespace System.Collections.Generic
     public static partial class IEnumerable_A_byte_V___Impl
     {
         [DependencyReductionConditionallyDependentAttribute(typeof(global::System.Collections.Generic.IEnumerable<global::System.Byte>))]
-        [global::Internal.Reflection.MetadataTransformedAttribute((global::Internal.Reflection.MetadataTransformation)1)]
+        [global::Internal.Reflection.MetadataTransformedAttribute(global::Internal.Reflection.MetadataTransformation.RemoveType)]
         public sealed partial class DynamicRCWAdapter : global::System.Runtime.InteropServices.ComInterfaceDynamicAdapter, global::System.Collections.IEnumerable
         {
             public DynamicRCWAdapter() {}

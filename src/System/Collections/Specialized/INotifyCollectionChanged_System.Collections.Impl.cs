@@ -42,7 +42,7 @@ namespace System.Collections.Specialized
         [DependencyReductionConditionallyDependentAttribute(typeof(global::System.Collections.Specialized.INotifyCollectionChanged))]
         internal unsafe abstract class Dispatcher : __ComObject, global::System.Collections.Specialized.INotifyCollectionChanged
         {
-            [method:global::Internal.Reflection.MetadataTransformedAttribute((global::Internal.Reflection.MetadataTransformation)1)]
+            [method:global::Internal.Reflection.MetadataTransformedAttribute(global::Internal.Reflection.MetadataTransformation.RemoveType)]
             public event global::System.Collections.Specialized.NotifyCollectionChangedEventHandler CollectionChanged ;
 
         }
