@@ -385,7 +385,7 @@ namespace __Interop
             Type _return_value__unmarshalled;
             Type__Impl.UnsafeType _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.TypeNameToType(_return_value__returnToNativeHandle.Name, (int)_return_value__returnToNativeHandle.Kind);
+            _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.TypeNameToType(_return_value__returnToNativeHandle.Name, _return_value__returnToNativeHandle.Kind);
             System.Runtime.InteropServices.McgMarshal.FreeHString(_return_value__returnToNativeHandle.Name.handle);
             return _return_value__unmarshalled;
         }
@@ -412,7 +412,7 @@ namespace __Interop
             void* _asyncInfo__localHandle = default(void* );
             try
             {
-                void* _asyncInfo__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToComInterface((object)asyncInfo, typeof(TArg0).TypeHandle);
+                void* _asyncInfo__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToComInterface(asyncInfo, typeof(TArg0).TypeHandle);
                 _asyncInfo__localHandle = _asyncInfo__returnToNativeHandle;
                 Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, _asyncInfo__returnToNativeHandle, asyncStatus);
             }
@@ -421,7 +421,7 @@ namespace __Interop
                 // After releasing the native reference, asyncInfo is kept reachable until this
                 // point so the managed object cannot be collected during the call.
                 System.Runtime.InteropServices.McgMarshal.ComSafeRelease(new System.IntPtr(_asyncInfo__localHandle));
-                System.GC.KeepAlive((object)asyncInfo);
+                System.GC.KeepAlive(asyncInfo);
             }
         }
         /// <summary>
@@ -496,7 +496,7 @@ namespace __Interop
             void* _handler__localHandle = default(void* );
             try
             {
-                void* _handler__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToComInterface((object)handler, typeof(TArg0).TypeHandle);
+                void* _handler__returnToNativeHandle = (void* )System.Runtime.InteropServices.McgMarshal.ObjectToComInterface(handler, typeof(TArg0).TypeHandle);
                 _handler__localHandle = _handler__returnToNativeHandle;
                 System.Runtime.InteropServices.WindowsRuntime.EventRegistrationToken _return_value__returnToNativeHandle = default(System.Runtime.InteropServices.WindowsRuntime.EventRegistrationToken);
                 Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, _handler__returnToNativeHandle, &_return_value__returnToNativeHandle);

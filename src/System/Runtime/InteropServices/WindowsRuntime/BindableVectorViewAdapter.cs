@@ -27,9 +27,7 @@ namespace System.Runtime.InteropServices.WindowsRuntime
             get
             {
                 // The Count value is cast to UInt32 without a range check.
-                return
-                    (UInt32)(                               // The size of lists will be bounded by UInt32.MaxValue
-                        ((ICollection)this.list).Count);
+                return (UInt32)this.list.Count;  // The size of lists will be bounded by UInt32.MaxValue
             }
         }
 
@@ -50,7 +48,7 @@ namespace System.Runtime.InteropServices.WindowsRuntime
         /// </summary>
         public static UInt32 get_Size(IList _this)
         {
-            return (UInt32)(((ICollection)_this).Count);  // The size of lists will be bounded by UInt32.MaxValue
+            return (UInt32)_this.Count;  // The size of lists will be bounded by UInt32.MaxValue
         }
 
         /// <summary>
