@@ -20,8 +20,7 @@ namespace System
             {
                 // The stub marshals the native type value back into a managed Type; slot 6 is
                 // get_Value.
-                Type ret = global::__Interop.ForwardComStubs.Stub_31<IReference<Type>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_31<IReference<Type>>(__this, 6);
             }
         }
 

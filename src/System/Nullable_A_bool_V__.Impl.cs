@@ -19,8 +19,7 @@ namespace System
             public static bool get_Value(__ComObject __this)
             {
                 // Slot 6 matches pfnget_Value_ in Vtbl below.
-                bool ret = global::__Interop.ForwardComStubs.Stub_12<IReference<bool>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_12<IReference<bool>>(__this, 6);
             }
         }
 

@@ -19,8 +19,7 @@ namespace System
             public static byte get_Value(__ComObject __this)
             {
                 // Slot 6 must stay in step with pfnget_Value_, the seventh field of Vtbl below.
-                byte ret = global::__Interop.ForwardComStubs.Stub_13<IReference<byte>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_13<IReference<byte>>(__this, 6);
             }
         }
 

@@ -20,8 +20,7 @@ namespace System
             {
                 // The slot index 6 is the first entry after the six inherited IUnknown and
                 // IInspectable slots, matching pfnget_Value_ in Vtbl.
-                short ret = global::__Interop.ForwardComStubs.Stub_14<IReference<short>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_14<IReference<short>>(__this, 6);
             }
         }
 

@@ -20,8 +20,7 @@ namespace System
             {
                 // Slot 6 is get_Value; the same stub shape serves the uint-returning list get_Size
                 // at slot 7.
-                uint ret = global::__Interop.ForwardComStubs.Stub_5<IReference<uint>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_5<IReference<uint>>(__this, 6);
             }
         }
 

@@ -19,8 +19,7 @@ namespace System
             public static ulong get_Value(__ComObject __this)
             {
                 // Slot 6 matches pfnget_Value_, the entry after the six inherited ones.
-                ulong ret = global::__Interop.ForwardComStubs.Stub_17<IReference<ulong>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_17<IReference<ulong>>(__this, 6);
             }
         }
 

@@ -20,8 +20,7 @@ namespace System
             {
                 // Slot 6 follows the six IUnknown and IInspectable entries and matches
                 // pfnget_Value_.
-                ushort ret = global::__Interop.ForwardComStubs.Stub_15<IReference<ushort>>(__this, 6);
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_15<IReference<ushort>>(__this, 6);
             }
         }
 

@@ -53,8 +53,7 @@ namespace System.Collections
             public static global::Windows.UI.Xaml.Interop.IBindableIterator First(__ComObject __this)
             {
                 // Slot 6 is pfnFirst_; the result is a bindable iterator over untyped items.
-                global::Windows.UI.Xaml.Interop.IBindableIterator ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.IEnumerable, global::Windows.UI.Xaml.Interop.IBindableIterator>(__this, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.IEnumerable, global::Windows.UI.Xaml.Interop.IBindableIterator>(__this, 6) ;
             }
         }
     }

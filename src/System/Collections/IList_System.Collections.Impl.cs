@@ -194,29 +194,25 @@ namespace System.Collections
             {
                 // Index is unsigned, so a negative managed index cannot be passed without
                 // conversion by the caller.
-                object ret = global::__Interop.ForwardComStubs.Stub_4<global::System.Collections.IList>(__this, index, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_4<global::System.Collections.IList>(__this, index, 6) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static global::System.UInt32 get_Size(__ComObject __this)
             {
-                uint ret = global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.IList>(__this, 7) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.IList>(__this, 7) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static global::Windows.UI.Xaml.Interop.IBindableVectorView GetView(__ComObject __this)
             {
-                global::Windows.UI.Xaml.Interop.IBindableVectorView ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.IList, global::Windows.UI.Xaml.Interop.IBindableVectorView>(__this, 8) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.IList, global::Windows.UI.Xaml.Interop.IBindableVectorView>(__this, 8) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static bool IndexOf(__ComObject __this, object value, out global::System.UInt32 index)
             {
-                bool ret = global::__Interop.ForwardComStubs.Stub_6<global::System.Collections.IList>(__this, value, out index, 9) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_6<global::System.Collections.IList>(__this, value, out index, 9) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]

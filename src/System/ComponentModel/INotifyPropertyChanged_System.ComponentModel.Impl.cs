@@ -74,8 +74,7 @@ namespace System.ComponentModel
             public static EventRegistrationToken add_PropertyChanged(__ComObject __this, global::System.ComponentModel.PropertyChangedEventHandler handler)
             {
                 // Slot 6 is pfnadd_PropertyChanged_.
-                EventRegistrationToken ret = global::__Interop.ForwardComStubs.Stub_32<global::System.ComponentModel.INotifyPropertyChanged, global::System.ComponentModel.PropertyChangedEventHandler>(__this, handler, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_32<global::System.ComponentModel.INotifyPropertyChanged, global::System.ComponentModel.PropertyChangedEventHandler>(__this, handler, 6) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]

@@ -37,8 +37,7 @@ namespace System.Collections.Generic
             public static global::Windows.Foundation.Collections.IIterator<global::System.Byte> First(__ComObject __this)
             {
                 // Slot 6 is First on the typed byte sequence.
-                global::Windows.Foundation.Collections.IIterator<global::System.Byte> ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IEnumerable<global::System.Byte>, global::Windows.Foundation.Collections.IIterator<global::System.Byte>>(__this, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IEnumerable<global::System.Byte>, global::Windows.Foundation.Collections.IIterator<global::System.Byte>>(__this, 6) ;
             }
         }
     }

@@ -37,8 +37,7 @@ namespace System.Collections.Generic
             public static global::Windows.Foundation.Collections.IIterator<global::System.Char> First(__ComObject __this)
             {
                 // Slot 6 is First on the typed sequence, returning a char iterator.
-                global::Windows.Foundation.Collections.IIterator<global::System.Char> ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IEnumerable<global::System.Char>, global::Windows.Foundation.Collections.IIterator<global::System.Char>>(__this, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IEnumerable<global::System.Char>, global::Windows.Foundation.Collections.IIterator<global::System.Char>>(__this, 6) ;
             }
         }
     }

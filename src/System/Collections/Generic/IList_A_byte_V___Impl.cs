@@ -21,22 +21,19 @@ namespace System.Collections.Generic
             {
                 // Uses the same slot order as the untyped list: get_Size 7, GetView 8, SetAt 10,
                 // InsertAt 11, RemoveAt 12, RemoveAtEnd 14, Clear 15.
-                uint ret = global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.Generic.IList<global::System.Byte>>(__this, 7) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.Generic.IList<global::System.Byte>>(__this, 7) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static global::System.Collections.Generic.IReadOnlyList<global::System.Byte> GetView(__ComObject __this)
             {
-                global::System.Collections.Generic.IReadOnlyList<global::System.Byte> ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IList<global::System.Byte>, global::System.Collections.Generic.IReadOnlyList<global::System.Byte>>(__this, 8) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IList<global::System.Byte>, global::System.Collections.Generic.IReadOnlyList<global::System.Byte>>(__this, 8) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static bool IndexOf(__ComObject __this, global::System.Byte value, out global::System.UInt32 index)
             {
-                bool ret = global::__Interop.ForwardComStubs.Stub_47<global::System.Collections.Generic.IList<global::System.Byte>>(__this, value, out index, 9) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_47<global::System.Collections.Generic.IList<global::System.Byte>>(__this, value, out index, 9) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]

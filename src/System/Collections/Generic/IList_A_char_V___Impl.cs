@@ -20,22 +20,19 @@ namespace System.Collections.Generic
             public static global::System.UInt32 get_Size(__ComObject __this)
             {
                 // Same slot numbering as the byte list: 7, 8, 10, 11, 12, 14 and 15.
-                uint ret = global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.Generic.IList<global::System.Char>>(__this, 7) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_5<global::System.Collections.Generic.IList<global::System.Char>>(__this, 7) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static global::System.Collections.Generic.IReadOnlyList<global::System.Char> GetView(__ComObject __this)
             {
-                global::System.Collections.Generic.IReadOnlyList<global::System.Char> ret = global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IList<global::System.Char>, global::System.Collections.Generic.IReadOnlyList<global::System.Char>>(__this, 8) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_2<global::System.Collections.Generic.IList<global::System.Char>, global::System.Collections.Generic.IReadOnlyList<global::System.Char>>(__this, 8) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
             public static bool IndexOf(__ComObject __this, global::System.Char value, out global::System.UInt32 index)
             {
-                bool ret = global::__Interop.ForwardComStubs.Stub_48<global::System.Collections.Generic.IList<global::System.Char>>(__this, value, out index, 9) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_48<global::System.Collections.Generic.IList<global::System.Char>>(__this, value, out index, 9) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]

@@ -69,8 +69,7 @@ namespace System.Collections.Specialized
             public static EventRegistrationToken add_CollectionChanged(__ComObject __this, global::System.Collections.Specialized.NotifyCollectionChangedEventHandler handler)
             {
                 // Slot 6 is pfnadd_CollectionChanged_.
-                EventRegistrationToken ret = global::__Interop.ForwardComStubs.Stub_32<global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Collections.Specialized.NotifyCollectionChangedEventHandler>(__this, handler, 6) ;
-                return ret;
+                return global::__Interop.ForwardComStubs.Stub_32<global::System.Collections.Specialized.INotifyCollectionChanged, global::System.Collections.Specialized.NotifyCollectionChangedEventHandler>(__this, handler, 6) ;
             }
 
             [McgGeneratedMarshallingCodeAttribute]
