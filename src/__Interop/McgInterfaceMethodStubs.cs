@@ -20,7 +20,6 @@ namespace __Interop
         internal static unsafe string Stub_1<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             System.Runtime.InteropServices.HSTRING  _return_value__localHandle = default(System.Runtime.InteropServices.HSTRING );
-            String _return_value__unmarshalled = null;
             try
             {
                 System.Runtime.InteropServices.HSTRING  _return_value__returnToNativeHandle = default(System.Runtime.InteropServices.HSTRING );
@@ -28,8 +27,7 @@ namespace __Interop
                 // Copied before conversion so the finally block can free the handle even if
                 // HStringToString throws.
                 _return_value__localHandle = _return_value__returnToNativeHandle;
-                _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.HStringToString(_return_value__returnToNativeHandle);
-                return _return_value__unmarshalled;
+                return System.Runtime.InteropServices.McgMarshal.HStringToString(_return_value__returnToNativeHandle);
             }
             finally
             {
@@ -46,14 +44,12 @@ namespace __Interop
         internal static unsafe TResult Stub_2<TThis, TResult>(__ComObject __this, Int32 __targetIndex)
         {
             void* _return_value__localHandle = default(void* );
-            TResult _return_value__unmarshalled = default(TResult);
             try
             {
                 void* _return_value__returnToNativeHandle = null;
                 Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
                 _return_value__localHandle = _return_value__returnToNativeHandle;
-                _return_value__unmarshalled = (TResult)System.Runtime.InteropServices.McgMarshal.ComInterfaceToObject((System.IntPtr)_return_value__returnToNativeHandle, typeof(TResult).TypeHandle);
-                return _return_value__unmarshalled;
+                return (TResult)System.Runtime.InteropServices.McgMarshal.ComInterfaceToObject((System.IntPtr)_return_value__returnToNativeHandle, typeof(TResult).TypeHandle);
             }
             finally
             {
@@ -67,8 +63,7 @@ namespace __Interop
         {
             Int32 _return_value__returnToNativeHandle = default(Int32);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Int32 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         /// <summary>
         /// Fetches an element by index as IInspectable and converts it to a managed object.
@@ -77,14 +72,12 @@ namespace __Interop
         internal static unsafe Object Stub_4<TThis>(__ComObject __this, UInt32 index, Int32 __targetIndex)
         {
             void* _return_value__localHandle = default(void* );
-            Object _return_value__unmarshalled = null;
             try
             {
                 void* _return_value__returnToNativeHandle = null;
                 Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, index, &_return_value__returnToNativeHandle);
                 _return_value__localHandle = _return_value__returnToNativeHandle;
-                _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.IInspectableToObject((System.IntPtr)_return_value__returnToNativeHandle);
-                return _return_value__unmarshalled;
+                return System.Runtime.InteropServices.McgMarshal.IInspectableToObject((System.IntPtr)_return_value__returnToNativeHandle);
             }
             finally
             {
@@ -96,8 +89,7 @@ namespace __Interop
         {
             UInt32 _return_value__returnToNativeHandle = default(UInt32);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            UInt32 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         /// <summary>
         /// Passes the value as a temporary IInspectable released afterwards; the found flag crosses
@@ -178,14 +170,12 @@ namespace __Interop
         internal static unsafe Object Stub_11<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             void* _return_value__localHandle = default(void* );
-            Object _return_value__unmarshalled = null;
             try
             {
                 void* _return_value__returnToNativeHandle = null;
                 Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
                 _return_value__localHandle = _return_value__returnToNativeHandle;
-                _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.IInspectableToObject((System.IntPtr)_return_value__returnToNativeHandle);
-                return _return_value__unmarshalled;
+                return System.Runtime.InteropServices.McgMarshal.IInspectableToObject((System.IntPtr)_return_value__returnToNativeHandle);
             }
             finally
             {
@@ -201,64 +191,56 @@ namespace __Interop
             // No initializer, since the callee writes the out-parameter before it is read.
             sbyte _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Boolean _return_value__unmarshalled = _return_value__returnToNativeHandle != 0;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle != 0;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Byte Stub_13<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Byte _return_value__returnToNativeHandle = default(Byte);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Byte _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Int16 Stub_14<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Int16 _return_value__returnToNativeHandle = default(Int16);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Int16 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe UInt16 Stub_15<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             UInt16 _return_value__returnToNativeHandle = default(UInt16);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            UInt16 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Int64 Stub_16<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Int64 _return_value__returnToNativeHandle = default(Int64);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Int64 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe UInt64 Stub_17<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             UInt64 _return_value__returnToNativeHandle = default(UInt64);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            UInt64 _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Single Stub_18<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             float _return_value__returnToNativeHandle = default(float);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Single _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Double Stub_19<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             double _return_value__returnToNativeHandle = default(double);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Double _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         /// <summary>
         /// The native char is a 16-bit unit and is cast back to Char.
@@ -268,16 +250,14 @@ namespace __Interop
         {
             ushort _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Char _return_value__unmarshalled = (Char)_return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return (Char)_return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Guid Stub_21<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Guid _return_value__returnToNativeHandle = default(Guid);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Guid _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         /// <summary>
         /// The native value carries only UniversalTime ticks, with no offset of its own.
@@ -285,46 +265,40 @@ namespace __Interop
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe DateTimeOffset Stub_22<TThis>(__ComObject __this, Int32 __targetIndex)
         {
-            DateTimeOffset _return_value__unmarshalled;
             DateTimeOffset__Impl.UnsafeType _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
             // The offset is added to UniversalTime before building a UTC value, then the result is
             // shifted to the local time zone; the Offset of the returned value is therefore local,
             // not zero.
-            _return_value__unmarshalled = new System.DateTimeOffset(_return_value__returnToNativeHandle.UniversalTime + 504911232000000000L, System.TimeSpan.Zero).ToLocalTime();
-            return _return_value__unmarshalled;
+            return new System.DateTimeOffset(_return_value__returnToNativeHandle.UniversalTime + 504911232000000000L, System.TimeSpan.Zero).ToLocalTime();
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe TimeSpan Stub_23<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             TimeSpan _return_value__returnToNativeHandle = default(TimeSpan);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            TimeSpan _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Windows.Foundation.Point Stub_24<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Windows.Foundation.Point _return_value__returnToNativeHandle = default(Windows.Foundation.Point);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Windows.Foundation.Point _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Windows.Foundation.Size Stub_25<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Windows.Foundation.Size _return_value__returnToNativeHandle = default(Windows.Foundation.Size);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Windows.Foundation.Size _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static unsafe Windows.Foundation.Rect Stub_26<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Windows.Foundation.Rect _return_value__returnToNativeHandle = default(Windows.Foundation.Rect);
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            Windows.Foundation.Rect _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         /// <summary>
         /// Setters by index for value types pass the value directly, with no ownership to track.
@@ -397,10 +371,8 @@ namespace __Interop
         internal static unsafe Exception Stub_33<TThis>(__ComObject __this, Int32 __targetIndex)
         {
             Exception__Impl.UnsafeType _return_value__returnToNativeHandle = default(Exception__Impl.UnsafeType);
-            Exception _return_value__unmarshalled = null;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            _return_value__unmarshalled = System.Runtime.InteropServices.McgMarshal.GetExceptionForHR(_return_value__returnToNativeHandle.Value, true);
-            return _return_value__unmarshalled;
+            return System.Runtime.InteropServices.McgMarshal.GetExceptionForHR(_return_value__returnToNativeHandle.Value, true);
         }
         /// <summary>
         /// Generic over the argument's interface type so the right COM interface is requested for
@@ -438,8 +410,7 @@ namespace __Interop
         {
             sbyte _return_value__returnToNativeHandle;
             Int32 _hresultOrExceptionCode = ComCallHelpers.Call(__this, typeof(TThis).TypeHandle, __targetIndex, &_return_value__returnToNativeHandle);
-            SByte _return_value__unmarshalled = _return_value__returnToNativeHandle;
-            return _return_value__unmarshalled;
+            return _return_value__returnToNativeHandle;
         }
         [MethodImpl(MethodImplOptions.NoInlining), McgGeneratedMarshallingCode]
         internal static void Stub_37<TThis>(__ComObject __this, UInt32 index, Int64 value, Int32 __targetIndex)
