@@ -54,6 +54,6 @@ namespace Internal.Runtime.InteropServices
 /// <summary>
 /// The class that InitDataBlob attributes name as the holder of the static vtable data.
 /// </summary>
-internal static class at
+internal static class StaticVtableData
 {
 }

@@ -40,7 +40,7 @@ namespace System
             private global::System.IntPtr pfnGetTrustLevel;
             private global::System.IntPtr pfnget_Value_;
 
-            [InitDataBlobAttribute(typeof(at), "$$System_Nullable_A_ushort_V___Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_Nullable_A_ushort_V___Impl_Vtbl__s_staticVtable")]
             private static Nullable_A_ushort_V___Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

@@ -29,7 +29,7 @@ namespace System.Collections
             private IntPtr pfnGetRuntimeClassName;
             private IntPtr pfnGetTrustLevel;
             private global::System.IntPtr pfnFirst_;
-            [InitDataBlobAttribute(typeof(at), "$$System_Collections_IEnumerable__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_Collections_IEnumerable__Impl_Vtbl__s_staticVtable")]
             private static IEnumerable__Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

@@ -40,7 +40,7 @@ namespace System.Collections
             private global::System.IntPtr pfnAppend_;
             private global::System.IntPtr pfnRemoveAtEnd_;
             private global::System.IntPtr pfnClear_;
-            [InitDataBlobAttribute(typeof(at), "$$System_Collections_IList__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_Collections_IList__Impl_Vtbl__s_staticVtable")]
             private static IList__Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

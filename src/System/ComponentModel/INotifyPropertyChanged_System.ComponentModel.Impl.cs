@@ -34,7 +34,7 @@ namespace System.ComponentModel
             private IntPtr pfnGetTrustLevel;
             private global::System.IntPtr pfnadd_PropertyChanged_;
             private global::System.IntPtr pfnremove_PropertyChanged_;
-            [InitDataBlobAttribute(typeof(at), "$$System_ComponentModel_INotifyPropertyChanged__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_ComponentModel_INotifyPropertyChanged__Impl_Vtbl__s_staticVtable")]
             private static INotifyPropertyChanged__Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

@@ -38,7 +38,7 @@ namespace Windows.Foundation
             private IntPtr pfnRelease;
             private IntPtr pfnInvoke_;
 
-            [InitDataBlob(typeof(global::at), "$$Windows_Foundation_AsyncActionCompletedHandler__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlob(typeof(global::StaticVtableData), "$$Windows_Foundation_AsyncActionCompletedHandler__Impl_Vtbl__s_staticVtable")]
             private static Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

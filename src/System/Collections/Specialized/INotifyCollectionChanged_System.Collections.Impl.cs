@@ -33,7 +33,7 @@ namespace System.Collections.Specialized
             /// </summary>
             private global::System.IntPtr pfnadd_CollectionChanged_;
             private global::System.IntPtr pfnremove_CollectionChanged_;
-            [InitDataBlobAttribute(typeof(at), "$$System_Collections_Specialized_INotifyCollectionChanged__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_Collections_Specialized_INotifyCollectionChanged__Impl_Vtbl__s_staticVtable")]
             private static INotifyCollectionChanged__Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }

@@ -36,7 +36,7 @@ namespace System.Windows.Input
             private global::System.IntPtr pfnremove_CanExecuteChanged_;
             private global::System.IntPtr pfnCanExecute_;
             private global::System.IntPtr pfnExecute_;
-            [InitDataBlobAttribute(typeof(at), "$$System_Windows_Input_ICommand__Impl_Vtbl__s_staticVtable")]
+            [InitDataBlobAttribute(typeof(StaticVtableData), "$$System_Windows_Input_ICommand__Impl_Vtbl__s_staticVtable")]
             private static ICommand__Impl.Vtbl s_staticVtable;
             private static IntPtr s_cachedVtable;
         }
