@@ -9,7 +9,7 @@ using Xunit;
 namespace Interop.Tests
 {
     /// <summary>
-    /// Jobs 6 and 7: managed collections handed to native code, called through the CCW adapters.
+    /// Managed collections handed to native code, called through the CCW adapters.
     /// </summary>
     public class CcwAdapterTests
     {

@@ -11,7 +11,7 @@ using Xunit;
 namespace Interop.Tests
 {
     /// <summary>
-    /// Jobs 8, 9 and 10: native events, commands and delegates used from managed code.
+    /// Native events, commands and delegates used from managed code.
     /// </summary>
     public class NativeEventTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Interop.Tests
 {
     /// <summary>
-    /// Job 5: native iterables enumerated from managed code.
+    /// Native iterables enumerated from managed code.
     /// </summary>
     public class NativeIterableTests
     {

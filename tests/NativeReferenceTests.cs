@@ -6,7 +6,7 @@ using static __Interop.ForwardComStubs;
 namespace Interop.Tests
 {
     /// <summary>
-    /// Jobs 1 and 2: boxed values read from native references.
+    /// Boxed values read from native references.
     /// </summary>
     public class NativeReferenceTests
     {

@@ -8,7 +8,7 @@ using Chars = System.Collections.Generic.IList_A_char_V___Impl;
 namespace Interop.Tests
 {
     /// <summary>
-    /// Jobs 3 and 4: native vectors worked from managed code.
+    /// Native vectors worked from managed code.
     /// </summary>
     public class NativeVectorTests
     {
